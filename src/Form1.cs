@@ -75,11 +75,11 @@ namespace advchange
 
         private const string menuTextSeparator = " - ";
 
-        private int[] numberKeyCodes = { 1866686208, 1702380914, 1852399949, 1668508928, 1701147247 };
+        private int[] numberKeyCodes = { 0x31, 0x32, 0x33, 0x34, 0x35 };
 
-        private int[] numpadKeyCodes = { 0, 0, 973078528, 1419, 0 };
+        private int[] numpadKeyCodes = { 0x61, 0x62, 0x63, 0x64, 0x65 };
 
-        private static int[] functionKeyCodes = { 0, -16777216, 1075839013, 24832, 25088 };
+        private static int[] functionKeyCodes = { 0x70, 0x71, 0x72, 0x73, 0x74 };
 
         /// <summary>
         /// This is the number of hotkeys, taken from hotkeyProfileEnum (five entries). Each key
@@ -1086,7 +1086,7 @@ namespace advchange
                         continue;
                     }
                     ToolStripDropDownButton dropDownButton = item as ToolStripDropDownButton;
-                    dropDownButton.Image = ChangeToColor(
+                    dropDownButton.Image = ClassMyImages.ChangeToColor(
                         new Bitmap(dropDownButton.Image),
                         this.ForeColor);
                 }
@@ -1094,39 +1094,6 @@ namespace advchange
                 {
                 }
             }
-        }
-
-        /// <summary>
-        /// The matrix zeroes the source colour channels, keeps alpha, and adds the target colour
-        /// through the translation row. Every pixel becomes colour c with its own transparency. For
-        /// example, c = (255, 128, 0) gives r = 1, g ≈ 0.502, b = 0.
-        /// </summary>
-        private Bitmap ChangeToColor(Bitmap bmp, Color c)
-        {
-            Bitmap newbitmap = new Bitmap(bmp.Width, bmp.Height);
-            using (Graphics g = Graphics.FromImage(newbitmap))
-            {
-                float r, gg, b;
-                r = (float)c.R / 255.0f;
-                gg = (float)c.G / 255.0f;
-                b = (float)c.B / 255.0f;
-
-                float[][] matrixItems ={ 
-                    new float[] {    0,    0,    0,    0, 0},
-                    new float[] {    0,    0,    0,    0, 0},
-                    new float[] {    0,    0,    0,    0, 0},
-                    new float[] { 0.0f, 0.0f, 0.0f,    1, 0},
-                    new float[] {    r,    gg,   b, 0.0f, 1}};
-
-                ColorMatrix colorMatrix = new ColorMatrix(matrixItems);
-
-                ImageAttributes imgAttribute = new ImageAttributes();
-                imgAttribute.SetColorMatrix(colorMatrix);
-
-                g.DrawImage(bmp, new Rectangle(0, 0, bmp.Width, bmp.Height),
-                    0, 0, bmp.Width, bmp.Height, GraphicsUnit.Pixel, imgAttribute);
-            }
-            return newbitmap;
         }
 
         /// <summary>
@@ -2453,7 +2420,7 @@ namespace advchange
                 // setTopIcon picks the light or dark image, and it is then recoloured to match the
                 // other status buttons.
                 toolStripTop.Image =
-                        ChangeToColor(new Bitmap(toolStripTop.Image), this.ForeColor);
+                        ClassMyImages.ChangeToColor(new Bitmap(toolStripTop.Image), this.ForeColor);
             }
             catch { }
         }
