@@ -2077,8 +2077,11 @@ namespace advchange
                 }
                 else if (e.ClickedItem == pasteMenu)
                 {
+                    // The row gets a LOGFONT of its own, so a later edit of this row does not
+                    // change the copied row's LOGFONT.
                     panelStructArray[currentRowCount].Font = copyFont;
-                    panelStructArray[currentRowCount].Logfont = copyLogFont;
+                    panelStructArray[currentRowCount].Logfont = new LOGFONT();
+                    copyFont.ToLogFont(panelStructArray[currentRowCount].Logfont);
                 }
                 else if (e.ClickedItem == increaseMenu)
                 {
@@ -2132,7 +2135,8 @@ namespace advchange
                         currentRowCount++)
                     {
                         panelStructArray[currentRowCount].Font = copyFont;
-                        panelStructArray[currentRowCount].Logfont = copyLogFont;
+                        panelStructArray[currentRowCount].Logfont = new LOGFONT();
+                        copyFont.ToLogFont(panelStructArray[currentRowCount].Logfont);
                     }
                 }
                 else if (e.ClickedItem == allIncreaseMenu)

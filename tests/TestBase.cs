@@ -22,6 +22,8 @@ namespace advchange.Tests
         protected static string standinState = Path.Combine(home, ".user32-standin");
         private static string repository = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../.."));
         private List<Form> forms = new List<Form>();
+        private List<string> unexpectedMessages = new List<string>();
+        private Timer watchdog;
 
         [SetUp]
         public void FirstStart()
@@ -47,6 +49,20 @@ namespace advchange.Tests
             File.Delete(LangClass.customFilePath);
             LangClass.languageChangedInit();
             ClassFontChange.closeDone = false;
+
+            // A message no test waits for (an error, say) is closed after a while and fails the
+            // test, so that nothing waits forever.
+            unexpectedMessages.Clear();
+            watchdog = new Timer { Interval = 1000 };
+            watchdog.Tick += (sender, e) =>
+            {
+                foreach (Form form in Application.OpenForms.Cast<Form>().Where(form => form.Modal).ToList())
+                {
+                    unexpectedMessages.Add(form.Text + ": " + string.Join(" ", allControls(form).Select(c => c.Text)));
+                    form.Close();
+                }
+            };
+            watchdog.Start();
         }
 
         [TearDown]
@@ -55,6 +71,8 @@ namespace advchange.Tests
             foreach (Form form in forms)
                 form.Dispose();
             forms.Clear();
+            watchdog.Dispose();
+            Assert.IsEmpty(unexpectedMessages);
         }
 
         /// <summary>
@@ -102,12 +120,22 @@ namespace advchange.Tests
         }
 
         /// <summary>
+        /// A context menu opened over a control as a right click opens it (Mono's Show leaves
+        /// SourceControl unset).
+        /// </summary>
+        protected static void openMenu(ContextMenuStrip menu, Control control)
+        {
+            typeof(ContextMenuStrip).GetField("source_control", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(menu, control);
+            menu.Show(control, 0, 0);
+        }
+
+        /// <summary>
         /// A row's menu opened over the row's font link, then an item clicked.
         /// </summary>
         protected static void rowMenu(Form1 form, int row, string item)
         {
             ContextMenuStrip menu = get<ContextMenuStrip>(form, "ctxEditMenuStrip");
-            menu.Show(row<LinkLabel>(form, row, "LinkLabel"), 0, 0);
+            openMenu(menu, row<LinkLabel>(form, row, "LinkLabel"));
             click(form, "ctxEditMenuStrip_ItemClicked", item);
             menu.Close();
         }
@@ -115,7 +143,7 @@ namespace advchange.Tests
         protected static void allMenu(Form1 form, string item)
         {
             ContextMenuStrip menu = get<ContextMenuStrip>(form, "ctxEditAllMenuStrip");
-            menu.Show(get<Control>(form, "fontLayoutPanel"), 0, 0);
+            openMenu(menu, get<Control>(form, "fontLayoutPanel"));
             click(form, "ctxEditAllMenuStrip_ItemClicked", item);
             menu.Close();
         }
