@@ -34,6 +34,7 @@ namespace advchange
         {
             File.WriteAllLines(LangClass.customFilePath, dgvTexts.Rows.Cast<DataGridViewRow>()
                 .Select(row => row.Cells[0].Value + "\t" + row.Cells[2].Value));
+            LangClass.languageChangedInit();
         }
     }
 }

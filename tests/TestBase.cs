@@ -54,13 +54,16 @@ namespace advchange.Tests
             // test, so that nothing waits forever.
             unexpectedMessages.Clear();
             watchdog = new Timer { Interval = 1000 };
+            List<Form> seen = new List<Form>();
             watchdog.Tick += (sender, e) =>
             {
-                foreach (Form form in Application.OpenForms.Cast<Form>().Where(form => form.Modal).ToList())
+                List<Form> open = Application.OpenForms.Cast<Form>().Where(form => form.Modal).ToList();
+                foreach (Form form in open.Intersect(seen))
                 {
                     unexpectedMessages.Add(form.Text + ": " + string.Join(" ", allControls(form).Select(c => c.Text)));
                     form.Close();
                 }
+                seen = open;
             };
             watchdog.Start();
         }
