@@ -18,7 +18,7 @@ namespace advchange
             Theme.setFontSize(this);
             Theme.setForm(this);
 
-            lbxFamilies.Items.AddRange(FontFamily.Families.Select(family => family.Name).ToArray());
+            lbxFamilies.Items.AddRange(FontFamily.Families.Select(family => family.Name).Distinct().ToArray());
             nudSize.Value = Math.Max(nudSize.Minimum, Math.Min(nudSize.Maximum, (int)Math.Round(font.SizeInPoints)));
             cbBold.Checked = font.Bold;
             lbxFamilies.SelectedItem = font.Name;

@@ -222,6 +222,7 @@ namespace advchange.Tests
             form.Close();
             Assert.AreEqual(400, system.lfMenuFont.lfWeight);
 
+            StringAssert.Contains("<string>DejaVu Sans - 9 - 1</string>", savedSettings());
             ClassFontChange.closeDone = false;
             start();
             Assert.AreEqual(700, system.lfMenuFont.lfWeight);
@@ -247,7 +248,7 @@ namespace advchange.Tests
             }
             ClassFontChange.backupRegistry();
             Assert.AreEqual(30, ClassFontChange.getBackupSizes(false).Value.iCaptionHeight);
-            Assert.AreEqual(17, ClassFontChange.getBackupSizes(false).Value.iScrollWidth);
+            Assert.AreEqual(22, ClassFontChange.getBackupSizes(false).Value.iSMCaptionHeight);
             settings.titleMinimumHeight = 36;
             settings.menuMinimumHeight = 18;
             NONCLIENTMETRICS raised = ClassFontChange.getBackupSizes(true).Value;

@@ -57,6 +57,7 @@ namespace advchange.Tests
             rowMenu(form, 1, "boldNormalMenu");
             click(form, "saveMenu_DropDownItemClicked", "profile3SaveMenu");
             Assert.AreEqual("DejaVu Sans - 9 - 1", settings.profiles[2 * 6 + 1]);
+            StringAssert.Contains("<string>DejaVu Sans - 9 - 1</string>", savedSettings());
             Assert.AreEqual("DejaVu Sans - 9 - 0", settings.profiles[2 * 6 + 2]);
             rowMenu(form, 2, "boldNormalMenu");
             call(form, "saveMenu_DropDownOpened", get<ToolStripMenuItem>(form, "saveMenu"), EventArgs.Empty);

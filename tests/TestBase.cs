@@ -46,6 +46,7 @@ namespace advchange.Tests
             settings.Reset();
             settings.accept = true;
             settings.Save();
+            settings.Reload();
             File.Delete(LangClass.customFilePath);
             LangClass.languageChangedInit();
             ClassFontChange.closeDone = false;
@@ -189,6 +190,14 @@ namespace advchange.Tests
         protected static IEnumerable<Control> allControls(Control control)
         {
             return new[] { control }.Concat(control.Controls.Cast<Control>().SelectMany(allControls));
+        }
+
+        /// <summary>
+        /// The settings as the next start reads them.
+        /// </summary>
+        protected static string savedSettings()
+        {
+            return string.Concat(Directory.GetFiles(home, "user.config", SearchOption.AllDirectories).Select(File.ReadAllText));
         }
 
         protected static NONCLIENTMETRICS system
