@@ -21,7 +21,6 @@ struct Unknown { const UnknownVtbl *vtbl; unsigned int refs; };
 
 #define S_OK 0
 #define E_NOINTERFACE ((int)0x80004002)
-#define E_POINTER ((int)0x80004003)
 
 static const GUID IID_IUnknown = { 0, 0, 0, { 0xC0, 0, 0, 0, 0, 0, 0, 0x46 } };
 
@@ -31,9 +30,7 @@ static unsigned int release(Unknown *self) { return self->refs ? --self->refs : 
 
 static int queryInterface(Unknown *self, const GUID *iid, void **object)
 {
-    if (object == NULL)
-        return E_POINTER;
-    if (iid == NULL || memcmp(iid, &IID_IUnknown, sizeof(GUID)) != 0)
+    if (memcmp(iid, &IID_IUnknown, sizeof(GUID)) != 0)
     {
         *object = NULL;
         return E_NOINTERFACE;
@@ -48,8 +45,6 @@ static Unknown unknown = { &vtbl, 0 };
 
 int CoCreateInstance(const GUID *clsid, void *outer, unsigned int context, const GUID *iid, void **object)
 {
-    if (object == NULL)
-        return E_POINTER;
     *object = &unknown;
     addRef(&unknown);
     return S_OK;
