@@ -1642,8 +1642,16 @@ namespace advchange
                     ok = true;
                     for (int currentRowCount = 0; currentRowCount < rowCount; currentRowCount++)
                     {
-                        if (ClassFontChange.getFontFullName(profileToFont(
-                            savedSettings.profiles[currentProfileNumber * rowCount + currentRowCount])) !=
+                        // Each font made here is disposed once its name is read; profileToFont can
+                        // hand back the shared default font, which stays.
+                        Font profileFont = profileToFont(
+                            savedSettings.profiles[currentProfileNumber * rowCount + currentRowCount]);
+                        string profileFontName = ClassFontChange.getFontFullName(profileFont);
+                        if (profileFont != ClassFontChange.defaultFont)
+                        {
+                            profileFont.Dispose();
+                        }
+                        if (profileFontName !=
                             ClassFontChange.getFontFullName(nowInSystem[currentRowCount]))
                         {
                             ok = false;
@@ -1664,8 +1672,10 @@ namespace advchange
                 ok = true;
                 for (int currentRowCount = 0; currentRowCount < rowCount; currentRowCount++)
                 {
-                    if (ClassFontChange.getFontFullName(Font.FromLogFont(backupLogfonts[currentRowCount])) !=
-                        ClassFontChange.getFontFullName(nowInSystem[currentRowCount]))
+                    Font backupFont = Font.FromLogFont(backupLogfonts[currentRowCount]);
+                    string backupFontName = ClassFontChange.getFontFullName(backupFont);
+                    backupFont.Dispose();
+                    if (backupFontName != ClassFontChange.getFontFullName(nowInSystem[currentRowCount]))
                     {
                         ok = false;
                         break;
@@ -1679,6 +1689,10 @@ namespace advchange
                 else
                 {
                     defaultCtxMenu.BackgroundImage = null;
+                }
+                foreach (Font font in nowInSystem)
+                {
+                    font.Dispose();
                 }
             }
             catch { }
