@@ -1000,7 +1000,7 @@ namespace advchange
         {
             fontLayoutPanel.ColumnStyles.Clear();
             fontLayoutPanel.RowStyles.Clear();
-            fontLayoutPanel.Padding = new Padding(firstKeyId);
+            fontLayoutPanel.Padding = new Padding(10);
             fontLayoutPanel.ContextMenuStrip = ctxEditAllMenuStrip;
 
             fontLayoutPanel.ColumnStyles.Add(new ColumnStyle());
