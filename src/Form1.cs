@@ -1050,7 +1050,7 @@ namespace advchange
                 toolStripRefresh.Image = Resources.refreshdark;
                 toolStripBold.Image = Resources.bolddark;
 
-                aboutMenu.Image = ((Bitmap)ClassMyImages.ChangeToColor(Resources.about, this.ForeColor));
+                aboutMenu.Image = ClassMyImages.ChangeToColor(Resources.about, this.ForeColor);
                 replaceColors();
             }
             else
@@ -1305,7 +1305,7 @@ namespace advchange
             // positions.
             if (savedSettings.recalcMode == 0)
             {
-                Dictionary<IntPtr, System.Drawing.Rectangle> rectDict = 
+                Dictionary<IntPtr, Rectangle> rectDict = 
                     ClassFontChange.buildRectDict();
                 ClassFontChange.applyLogfontList(newLogfontList, ClassFontChange.getBackupSizes(true));
                 ClassFontChange.applyRectDict(rectDict);
@@ -1746,9 +1746,9 @@ namespace advchange
                 }
                 else
                 {
-                    foreach (object o in saveMenu.DropDownItems)
+                    foreach (ToolStripItem item in saveMenu.DropDownItems)
                     {
-                        (o as ToolStripItem).BackgroundImage = null;
+                        item.BackgroundImage = null;
                     }
                 }
             }
@@ -1849,9 +1849,9 @@ namespace advchange
                 // item except the Enable toggle stays disabled until Enable is checked.
                 applyForcedMenu.Visible = !applyMenu.Enabled;
                 showSecondTitleMenu.Checked = savedSettings.secondCaption;
-                foreach (var item in advancedMenu.DropDownItems)
+                foreach (ToolStripItem item in advancedMenu.DropDownItems)
                 {
-                    (item as ToolStripItem).Enabled = enableMenu.Checked;
+                    item.Enabled = enableMenu.Checked;
                 }
                 enableMenu.Enabled = true;
 
@@ -2015,7 +2015,7 @@ namespace advchange
                 // The item-name choice is offered only from the name label, not from the font
                 // link.
                 itemNameMenu.Visible = !(ctxEditMenuStrip.SourceControl is LinkLabel);
-                int currentRowCount = (int)((Control)ctxEditMenuStrip.SourceControl).Tag;
+                int currentRowCount = (int)ctxEditMenuStrip.SourceControl.Tag;
                 Font font = panelStructArray[currentRowCount].Font;
                 // These use the same 7 to 32 point limits as normalizeFonts. The click handler
                 // does not clamp again, so these enabled flags are what keep sizes in range.
@@ -2082,7 +2082,7 @@ namespace advchange
         {
             try
             {
-                int currentRowCount = (int)((Control)ctxEditMenuStrip.SourceControl).Tag;
+                int currentRowCount = (int)ctxEditMenuStrip.SourceControl.Tag;
                 Font font = panelStructArray[currentRowCount].Font;
                 if (e.ClickedItem == copyMenu)
                 {
