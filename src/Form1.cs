@@ -1438,11 +1438,11 @@ namespace advchange
         {
             // The recalc items carry RecalcEnum tags. They are compared with recalcMode as ints,
             // so the enum values must match the stored mode numbers.
-            for (int currentRowCount = 0; currentRowCount < recalcModeMenu.DropDownItems.Count; currentRowCount++)
+            for (int currentMenuItem = 0; currentMenuItem < recalcModeMenu.DropDownItems.Count; currentMenuItem++)
             {
                 try
                 {
-                    ToolStripMenuItem item = (ToolStripMenuItem)recalcModeMenu.DropDownItems[currentRowCount];
+                    ToolStripMenuItem item = (ToolStripMenuItem)recalcModeMenu.DropDownItems[currentMenuItem];
                     item.Checked = (int)item.Tag == savedSettings.recalcMode;
                 }
                 catch { }
@@ -1923,7 +1923,7 @@ namespace advchange
         {
             try
             {
-                ClassAutostart.setAutostartRegistry(!autostartMenu.Checked); ;
+                ClassAutostart.setAutostartRegistry(!autostartMenu.Checked);
             }
             catch
             {
@@ -2638,7 +2638,7 @@ namespace advchange
                 }
 
             }
-            catch { };
+            catch { }
         }
 
         private void hotkeysMenu_DropDownItemClicked(object sender, ToolStripItemClickedEventArgs e)
@@ -2684,9 +2684,9 @@ namespace advchange
             try
             {
                 // This clears the same id range that addHotkey registers.
-                for (int currentRowCount = 0; currentRowCount < keyNumber; currentRowCount++)
+                for (int currentKey = 0; currentKey < keyNumber; currentKey++)
                 {
-                    UnregisterHotKey(this.Handle, currentRowCount + firstKeyId);
+                    UnregisterHotKey(this.Handle, currentKey + firstKeyId);
                 }
             }
             catch
@@ -2740,10 +2740,10 @@ namespace advchange
                 // Hotkey id firstKeyId + i is bound to keyArray[i], so the table order must match
                 // the case order in WndProc. RegisterHotKey's result is not checked, so a
                 // combination already taken elsewhere just stays inactive.
-                for (int currentRowCount = 0; currentRowCount < keyNumber; currentRowCount++)
+                for (int currentKey = 0; currentKey < keyNumber; currentKey++)
                 {
-                    RegisterHotKey(this.Handle, currentRowCount + firstKeyId,
-                        modifier, keyArray[currentRowCount]);
+                    RegisterHotKey(this.Handle, currentKey + firstKeyId,
+                        modifier, keyArray[currentKey]);
                 }
             }
             catch
