@@ -2244,7 +2244,7 @@ namespace advchange
                         if ((int)item.Tag == savedSettings.currentLanguage)
                         {
                             item.BackgroundImage = ClassFontChange.menuBackImage(
-                                item as ToolStripMenuItem, Color.Red);
+                                item, Color.Red);
                         }
                         else
                         {
