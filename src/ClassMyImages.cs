@@ -8,24 +8,23 @@ namespace advchange
         /// <summary>
         /// The matrix zeroes the source colour channels, keeps alpha, and adds the target colour
         /// through the translation row. Every pixel becomes colour c with its own transparency. For
-        /// example, c = (255, 128, 0) gives r = 1, g ≈ 0.502, b = 0.
+        /// example, c = (255, 128, 0) gives red = 1, green ≈ 0.502, blue = 0.
         /// </summary>
         public static Bitmap ChangeToColor(Bitmap bmp, Color c)
         {
             Bitmap newbitmap = new Bitmap(bmp.Width, bmp.Height);
             using (Graphics g = Graphics.FromImage(newbitmap))
             {
-                float r, gg, b;
-                r = (float)c.R / 255.0f;
-                gg = (float)c.G / 255.0f;
-                b = (float)c.B / 255.0f;
+                float red = c.R / 255.0f;
+                float green = c.G / 255.0f;
+                float blue = c.B / 255.0f;
 
                 float[][] matrixItems ={ 
                     new float[] {    0,    0,    0,    0, 0},
                     new float[] {    0,    0,    0,    0, 0},
                     new float[] {    0,    0,    0,    0, 0},
                     new float[] { 0.0f, 0.0f, 0.0f,    1, 0},
-                    new float[] {    r,    gg,   b, 0.0f, 1}};
+                    new float[] {  red, green, blue, 0.0f, 1}};
 
                 ColorMatrix colorMatrix = new ColorMatrix(matrixItems);
 
